@@ -34,6 +34,24 @@ namespace msgSystem
             this.picClose = new System.Windows.Forms.PictureBox();
             this.picResize = new System.Windows.Forms.PictureBox();
             this.picMin = new System.Windows.Forms.PictureBox();
+            this.contextMenuTask = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.msgList1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.msglist2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.msgRetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuTemplate = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.holidayTemplate = new System.Windows.Forms.ToolStripMenuItem();
+            this.birthdayTemplate = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuUser = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuMain = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuTask.SuspendLayout();
+            this.contextMenuTemplate.SuspendLayout();
+            this.contextMenuUser.SuspendLayout();
+            this.contextMenuMain.SuspendLayout();
             this.panel1.SuspendLayout();
             this.tPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
@@ -88,6 +106,7 @@ namespace msgSystem
             this.tPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.tPanel.Location = new System.Drawing.Point(0, 0);
             this.tPanel.Name = "tPanel";
+            this.tPanel.ContextMenuStrip = this.contextMenuMain;
             this.tPanel.RowCount = 1;
             this.tPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -127,6 +146,7 @@ namespace msgSystem
             this.menuIco5.InitialImage = null;
             this.menuIco5.Location = new System.Drawing.Point(575, 3);
             this.menuIco5.Name = "menuIco5";
+            this.menuIco5.ContextMenuStrip = this.contextMenuUser;
             this.menuIco5.Size = new System.Drawing.Size(151, 50);
             this.menuIco5.TabIndex = 0;
             this.menuIco5.TabStop = false;
@@ -150,6 +170,7 @@ namespace msgSystem
             this.menuIco4.InitialImage = null;
             this.menuIco4.Location = new System.Drawing.Point(432, 3);
             this.menuIco4.Name = "menuIco4";
+            this.menuIco4.ContextMenuStrip = this.contextMenuTemplate;
             this.menuIco4.Size = new System.Drawing.Size(137, 50);
             this.menuIco4.TabIndex = 0;
             this.menuIco4.TabStop = false;
@@ -162,6 +183,7 @@ namespace msgSystem
             this.menuIco2.InitialImage = null;
             this.menuIco2.Location = new System.Drawing.Point(146, 3);
             this.menuIco2.Name = "menuIco2";
+            this.menuIco2.ContextMenuStrip = this.contextMenuTask;
             this.menuIco2.Size = new System.Drawing.Size(137, 50);
             this.menuIco2.TabIndex = 0;
             this.menuIco2.TabStop = false;
@@ -227,6 +249,110 @@ namespace msgSystem
             this.picMin.MouseEnter += new System.EventHandler(this.picMin_MouseEnter);
             this.picMin.MouseLeave += new System.EventHandler(this.picMin_MouseLeave);
             // 
+            // contextMenuTask
+            // 
+            this.contextMenuTask.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.msgList1,
+            this.msglist2,
+            this.msgRetMenuItem,
+            this.reportMenuItem});
+            this.contextMenuTask.Name = "contextMenuTask";
+            this.contextMenuTask.Size = new System.Drawing.Size(137, 92);
+            // 
+            // msgList1
+            // 
+            this.msgList1.Name = "msgList1";
+            this.msgList1.Size = new System.Drawing.Size(136, 22);
+            this.msgList1.Text = "待发送任务";
+            this.msgList1.Click += new System.EventHandler(this.msgList1_Click);
+            // 
+            // msglist2
+            // 
+            this.msglist2.Name = "msglist2";
+            this.msglist2.Size = new System.Drawing.Size(136, 22);
+            this.msglist2.Text = "已发送任务";
+            this.msglist2.Click += new System.EventHandler(this.msglist2_Click);
+            // 
+            // msgRetMenuItem
+            // 
+            this.msgRetMenuItem.Name = "msgRetMenuItem";
+            this.msgRetMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.msgRetMenuItem.Text = "短信回复";
+            this.msgRetMenuItem.Click += new System.EventHandler(this.msgRetMenuItem_Click);
+            // 
+            // reportMenuItem
+            // 
+            this.reportMenuItem.Name = "reportMenuItem";
+            this.reportMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.reportMenuItem.Text = "发送报告";
+            this.reportMenuItem.Click += new System.EventHandler(this.reportMenuItem_Click);
+            // 
+            // contextMenuTemplate
+            // 
+            this.contextMenuTemplate.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.holidayTemplate,
+            this.birthdayTemplate});
+            this.contextMenuTemplate.Name = "contextMenuTemplate";
+            this.contextMenuTemplate.Size = new System.Drawing.Size(137, 48);
+            // 
+            // holidayTemplate
+            // 
+            this.holidayTemplate.Name = "holidayTemplate";
+            this.holidayTemplate.Size = new System.Drawing.Size(136, 22);
+            this.holidayTemplate.Text = "节日模板";
+            this.holidayTemplate.Click += new System.EventHandler(this.holidayTemplate_Click);
+            // 
+            // birthdayTemplate
+            // 
+            this.birthdayTemplate.Name = "birthdayTemplate";
+            this.birthdayTemplate.Size = new System.Drawing.Size(136, 22);
+            this.birthdayTemplate.Text = "生日祝福";
+            this.birthdayTemplate.Click += new System.EventHandler(this.birthdayTemplate_Click);
+            // 
+            // contextMenuUser
+            // 
+            this.contextMenuUser.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem1,
+            this.toolStripMenuItem2});
+            this.contextMenuUser.Name = "contextMenuUser";
+            this.contextMenuUser.Size = new System.Drawing.Size(137, 48);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(136, 22);
+            this.toolStripMenuItem1.Text = "用户列表";
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            // 
+            // toolStripMenuItem2
+            // 
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(136, 22);
+            this.toolStripMenuItem2.Text = "登录用户";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            // 
+            // contextMenuMain
+            // 
+            this.contextMenuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem4,
+            this.toolStripMenuItem5});
+            this.contextMenuMain.Name = "contextMenuMain";
+            this.contextMenuMain.Size = new System.Drawing.Size(137, 48);
+            // 
+            // toolStripMenuItem4
+            // 
+            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+            this.toolStripMenuItem4.Size = new System.Drawing.Size(136, 22);
+            this.toolStripMenuItem4.Text = "发送短信";
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            // 
+            // toolStripMenuItem5
+            // 
+            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
+            this.toolStripMenuItem5.Size = new System.Drawing.Size(136, 22);
+            this.toolStripMenuItem5.Text = "退出";
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -245,6 +371,10 @@ namespace msgSystem
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseUp);
+            this.contextMenuTask.ResumeLayout(false);
+            this.contextMenuTemplate.ResumeLayout(false);
+            this.contextMenuUser.ResumeLayout(false);
+            this.contextMenuMain.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.tPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
@@ -280,5 +410,19 @@ namespace msgSystem
         private System.Windows.Forms.PictureBox picResize;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.WebBrowser webBrowser1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuTask;
+        private System.Windows.Forms.ToolStripMenuItem msgList1;
+        private System.Windows.Forms.ToolStripMenuItem msglist2;
+        private System.Windows.Forms.ToolStripMenuItem msgRetMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuTemplate;
+        private System.Windows.Forms.ToolStripMenuItem holidayTemplate;
+        private System.Windows.Forms.ToolStripMenuItem birthdayTemplate;
+        private System.Windows.Forms.ContextMenuStrip contextMenuUser;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ContextMenuStrip contextMenuMain;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
     }
 }
