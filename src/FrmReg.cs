@@ -48,26 +48,21 @@ namespace msgSystem
             String sessionId = "";
             url = string.Format(url, Uri.EscapeDataString(username), Uri.EscapeDataString(password));
             Dictionary<string, string> ret = Utils.JSON_Dic(FrmLoginActive.getSessionId(url, out sessionId));
-            if (ret.Count > 0)
-            {
-                if (ret.ContainsKey("msg"))
-                {
-                    message = ret["msg"];
-                }
-                if (ret.ContainsKey("status") && ret["status"] == "1")
-                {
-                    new FrmAlert(message).ShowDialog();
-                    this.Close();
-                    return;
-                }
-            }
-            else
+            if (ret.Count == 0)
             {
                 message = "未知错误";
+            }
+            else if (ret.ContainsKey("msg"))
+            {
+                message = ret["msg"];
             }
 
             var msg = new FrmAlert(message);
             msg.ShowDialog();
+            if (ret.ContainsKey("status") && ret["status"] == "1")
+            {
+                this.Close();
+            }
         }
 
         private void FrmReg_FormClosed(object sender, FormClosedEventArgs e)
