@@ -51,7 +51,7 @@ namespace msgSystem
         {
             string username = this.txtUsername.Text;
             string password = this.txtPassword.Text;
-            string message = "";
+            string message = "未知错误";
 
             int co = 0;
             if (!InternetGetConnectedState(out co, 0))
@@ -174,6 +174,7 @@ namespace msgSystem
             finally
             {
                 request = null;
+                if (response != null) response.Close();
                 response = null;
             }
             return rlt;

@@ -308,9 +308,9 @@ namespace msgSystem
 
         private void webBrowser1_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
-            // Any URL containing "login" anywhere counts, in any letter case. The main window
-            // hides and the login form is reused, or created once if none was handed in.
-            if (e.Url.ToString().ToLower().IndexOf("login") >= 0)
+            // Any URL containing "login.aspx" counts, in any letter case; loginUser.aspx does not. The
+            // main window hides and the login form is reused, or created once if none was handed in.
+            if (e.Url.ToString().ToLower().IndexOf("login.aspx") >= 0)
             {
                 this.Hide();
                 if (FrmLoginActive == null)

@@ -42,9 +42,12 @@ namespace msgSystem.Tests
         public void ALoginPageHidesTheMainWindowAndShowsTheLogin()
         {
             var main = UI.LoggedIn();
+            var browser = UI.Field<WebBrowser>(main, "webBrowser1");
 
-            UI.Raise(UI.Field<WebBrowser>(main, "webBrowser1"), "OnNavigated",
-                new WebBrowserNavigatedEventArgs(new Uri("http://sms.example/Login.aspx")));
+            UI.Raise(browser, "OnNavigated", new WebBrowserNavigatedEventArgs(new Uri("http://sms.example//loginUser.aspx")));
+            Assert.True(main.Visible);
+
+            UI.Raise(browser, "OnNavigated", new WebBrowserNavigatedEventArgs(new Uri("http://sms.example/Login.aspx")));
 
             Assert.False(main.Visible);
             Assert.True(main.FrmLoginActive.Visible);
