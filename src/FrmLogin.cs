@@ -40,7 +40,7 @@ namespace msgSystem
         private Button btnReg;
 
         [DllImport("wininet")]
-        public extern static bool InternetGetConnectedState(out int conState, int reder);
+        public extern static bool InternetGetConnectedState(out int conState, int reserved);
 
         public FrmLogin()
         {
@@ -120,7 +120,7 @@ namespace msgSystem
 
         private void txtPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnLogin_Click(null, null);
             }
@@ -209,12 +209,12 @@ namespace msgSystem
             }
         }
 
-        private void pictureBox3_Click(object sender, EventArgs e)
+        private void picClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void pictureBox3_MouseEnter(object sender, EventArgs e)
+        private void picClose_MouseEnter(object sender, EventArgs e)
         {
             this.picClose.BackgroundImage = msgSystem.Properties.Resources.btn_close2;
         }
@@ -225,12 +225,12 @@ namespace msgSystem
             this.picClose.BackgroundImage = msgSystem.Properties.Resources.btn_close;
         }
 
-        private void pictureBox2_MouseEnter(object sender, EventArgs e)
+        private void picMin_MouseEnter(object sender, EventArgs e)
         {
             this.picMin.BackgroundImage = msgSystem.Properties.Resources.btn_min2;
         }
 
-        private void pictureBox2_MouseLeave(object sender, EventArgs e)
+        private void picMin_MouseLeave(object sender, EventArgs e)
         {
             this.picMin.BackgroundImage = msgSystem.Properties.Resources.btn_min;
         }
@@ -425,8 +425,8 @@ namespace msgSystem
             this.picClose.Size = new Size(28, 46);
             this.picClose.TabIndex = 7;
             this.picClose.TabStop = false;
-            this.picClose.Click += new EventHandler(this.pictureBox3_Click);
-            this.picClose.MouseEnter += new EventHandler(this.pictureBox3_MouseEnter);
+            this.picClose.Click += new EventHandler(this.picClose_Click);
+            this.picClose.MouseEnter += new EventHandler(this.picClose_MouseEnter);
             this.picClose.MouseLeave += new EventHandler(this.picClose_MouseLeave);
             // 
             // picMin
@@ -439,8 +439,8 @@ namespace msgSystem
             this.picMin.TabIndex = 7;
             this.picMin.TabStop = false;
             this.picMin.Click += new EventHandler(this.picMin_Click);
-            this.picMin.MouseEnter += new EventHandler(this.pictureBox2_MouseEnter);
-            this.picMin.MouseLeave += new EventHandler(this.pictureBox2_MouseLeave);
+            this.picMin.MouseEnter += new EventHandler(this.picMin_MouseEnter);
+            this.picMin.MouseLeave += new EventHandler(this.picMin_MouseLeave);
             // 
             // FrmLogin
             // 

@@ -50,7 +50,7 @@ namespace msgSystem
         public string SessionId = "";
 
         [DllImport("wininet.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        static extern bool InternetSetCookie(string lpszUrlName, string lbszCookieName, string lpszCookieData);
+        static extern bool InternetSetCookie(string lpszUrlName, string lpszCookieName, string lpszCookieData);
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
