@@ -24,7 +24,7 @@ namespace msgSystem
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.tPanel = new System.Windows.Forms.TableLayoutPanel();
             this.picLogo = new System.Windows.Forms.PictureBox();
-            this.panelToos = new System.Windows.Forms.Panel();
+            this.panelTools = new System.Windows.Forms.Panel();
             this.menuIco5 = new System.Windows.Forms.PictureBox();
             this.menuIco1 = new System.Windows.Forms.PictureBox();
             this.menuIco4 = new System.Windows.Forms.PictureBox();
@@ -55,7 +55,7 @@ namespace msgSystem
             this.panel1.SuspendLayout();
             this.tPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
-            this.panelToos.SuspendLayout();
+            this.panelTools.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.menuIco5)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.menuIco1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.menuIco4)).BeginInit();
@@ -101,7 +101,7 @@ namespace msgSystem
             this.tPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 76.2215F));
             this.tPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 113F));
             this.tPanel.Controls.Add(this.picLogo, 0, 0);
-            this.tPanel.Controls.Add(this.panelToos, 1, 0);
+            this.tPanel.Controls.Add(this.panelTools, 1, 0);
             this.tPanel.Controls.Add(this.panelFrmBox, 2, 0);
             this.tPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.tPanel.Location = new System.Drawing.Point(0, 0);
@@ -126,19 +126,19 @@ namespace msgSystem
             this.picLogo.TabStop = false;
             this.picLogo.Click += new System.EventHandler(this.picLogo_Click);
             // 
-            // panelToos
+            // panelTools
             // 
-            this.panelToos.BackColor = System.Drawing.Color.Transparent;
-            this.panelToos.Controls.Add(this.menuIco5);
-            this.panelToos.Controls.Add(this.menuIco1);
-            this.panelToos.Controls.Add(this.menuIco4);
-            this.panelToos.Controls.Add(this.menuIco2);
-            this.panelToos.Controls.Add(this.menuIco3);
-            this.panelToos.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelToos.Location = new System.Drawing.Point(229, 17);
-            this.panelToos.Name = "panelToos";
-            this.panelToos.Size = new System.Drawing.Size(721, 60);
-            this.panelToos.TabIndex = 1;
+            this.panelTools.BackColor = System.Drawing.Color.Transparent;
+            this.panelTools.Controls.Add(this.menuIco5);
+            this.panelTools.Controls.Add(this.menuIco1);
+            this.panelTools.Controls.Add(this.menuIco4);
+            this.panelTools.Controls.Add(this.menuIco2);
+            this.panelTools.Controls.Add(this.menuIco3);
+            this.panelTools.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelTools.Location = new System.Drawing.Point(229, 17);
+            this.panelTools.Name = "panelTools";
+            this.panelTools.Size = new System.Drawing.Size(721, 60);
+            this.panelTools.TabIndex = 1;
             // 
             // menuIco5
             // 
@@ -161,7 +161,7 @@ namespace msgSystem
             this.menuIco1.Size = new System.Drawing.Size(137, 50);
             this.menuIco1.TabIndex = 0;
             this.menuIco1.TabStop = false;
-            this.menuIco1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.menuIco1.Click += new System.EventHandler(this.menuIco1_Click);
             this.menuIco1.MouseLeave += new System.EventHandler(this.menuIco1_MouseLeave);
             // 
             // menuIco4
@@ -378,7 +378,7 @@ namespace msgSystem
             this.panel1.ResumeLayout(false);
             this.tPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
-            this.panelToos.ResumeLayout(false);
+            this.panelTools.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.menuIco5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.menuIco1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.menuIco4)).EndInit();
@@ -403,7 +403,7 @@ namespace msgSystem
         private System.Windows.Forms.PictureBox menuIco2;
         private System.Windows.Forms.TableLayoutPanel tPanel;
         private System.Windows.Forms.PictureBox picLogo;
-        private System.Windows.Forms.Panel panelToos;
+        private System.Windows.Forms.Panel panelTools;
         private System.Windows.Forms.Panel panelFrmBox;
         private System.Windows.Forms.PictureBox picMin;
         private System.Windows.Forms.PictureBox picClose;

@@ -29,9 +29,9 @@ namespace msgSystem
             panelFrmBox.MouseMove += new MouseEventHandler(FrmMain_MouseMove);
             panelFrmBox.MouseUp += new MouseEventHandler(FrmMain_MouseUp);
 
-            // The cast requires every control in panelToos to be a PictureBox, or the loop throws
+            // The cast requires every control in panelTools to be a PictureBox, or the loop throws
             // InvalidCastException.
-            foreach (PictureBox p in panelToos.Controls)
+            foreach (PictureBox p in panelTools.Controls)
             {
                 p.MouseDown += new MouseEventHandler(FrmMain_MouseDown);
                 p.MouseMove += new MouseEventHandler(FrmMain_MouseMove);
@@ -56,7 +56,7 @@ namespace msgSystem
         {
             // The click handler ignores its arguments, so null is passed to show the send page on
             // load.
-            pictureBox1_Click(null, null);
+            menuIco1_Click(null, null);
             ResetIcon("icon1");
         }
 
@@ -90,7 +90,7 @@ namespace msgSystem
 
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void menuIco1_Click(object sender, EventArgs e)
         {
             // Split needs at least one '=' in SessionId. An empty value or one without '=' makes
             // index 1 throw, and any text after a second '=' is dropped. For example,
