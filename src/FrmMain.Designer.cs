@@ -35,19 +35,19 @@ namespace msgSystem
             this.picResize = new System.Windows.Forms.PictureBox();
             this.picMin = new System.Windows.Forms.PictureBox();
             this.contextMenuTask = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.msgList1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.msglist2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.pendingTaskMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sentTaskMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.msgRetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuTemplate = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.holidayTemplate = new System.Windows.Forms.ToolStripMenuItem();
             this.birthdayTemplate = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuUser = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.userListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loginUserMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuMain = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.sendMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuTask.SuspendLayout();
             this.contextMenuTemplate.SuspendLayout();
             this.contextMenuUser.SuspendLayout();
@@ -252,26 +252,26 @@ namespace msgSystem
             // contextMenuTask
             // 
             this.contextMenuTask.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.msgList1,
-            this.msglist2,
+            this.pendingTaskMenuItem,
+            this.sentTaskMenuItem,
             this.msgRetMenuItem,
             this.reportMenuItem});
             this.contextMenuTask.Name = "contextMenuTask";
             this.contextMenuTask.Size = new System.Drawing.Size(137, 92);
             // 
-            // msgList1
+            // pendingTaskMenuItem
             // 
-            this.msgList1.Name = "msgList1";
-            this.msgList1.Size = new System.Drawing.Size(136, 22);
-            this.msgList1.Text = "待发送任务";
-            this.msgList1.Click += new System.EventHandler(this.msgList1_Click);
+            this.pendingTaskMenuItem.Name = "pendingTaskMenuItem";
+            this.pendingTaskMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.pendingTaskMenuItem.Text = "待发送任务";
+            this.pendingTaskMenuItem.Click += new System.EventHandler(this.pendingTaskMenuItem_Click);
             // 
-            // msglist2
+            // sentTaskMenuItem
             // 
-            this.msglist2.Name = "msglist2";
-            this.msglist2.Size = new System.Drawing.Size(136, 22);
-            this.msglist2.Text = "已发送任务";
-            this.msglist2.Click += new System.EventHandler(this.msglist2_Click);
+            this.sentTaskMenuItem.Name = "sentTaskMenuItem";
+            this.sentTaskMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.sentTaskMenuItem.Text = "已发送任务";
+            this.sentTaskMenuItem.Click += new System.EventHandler(this.sentTaskMenuItem_Click);
             // 
             // msgRetMenuItem
             // 
@@ -312,46 +312,46 @@ namespace msgSystem
             // contextMenuUser
             // 
             this.contextMenuUser.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2});
+            this.userListMenuItem,
+            this.loginUserMenuItem});
             this.contextMenuUser.Name = "contextMenuUser";
             this.contextMenuUser.Size = new System.Drawing.Size(137, 48);
             // 
-            // toolStripMenuItem1
+            // userListMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(136, 22);
-            this.toolStripMenuItem1.Text = "用户列表";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.userListMenuItem.Name = "userListMenuItem";
+            this.userListMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.userListMenuItem.Text = "用户列表";
+            this.userListMenuItem.Click += new System.EventHandler(this.userListMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // loginUserMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(136, 22);
-            this.toolStripMenuItem2.Text = "登录用户";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.loginUserMenuItem.Name = "loginUserMenuItem";
+            this.loginUserMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.loginUserMenuItem.Text = "登录用户";
+            this.loginUserMenuItem.Click += new System.EventHandler(this.loginUserMenuItem_Click);
             // 
             // contextMenuMain
             // 
             this.contextMenuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5});
+            this.sendMenuItem,
+            this.exitMenuItem});
             this.contextMenuMain.Name = "contextMenuMain";
             this.contextMenuMain.Size = new System.Drawing.Size(137, 48);
             // 
-            // toolStripMenuItem4
+            // sendMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(136, 22);
-            this.toolStripMenuItem4.Text = "发送短信";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.sendMenuItem.Name = "sendMenuItem";
+            this.sendMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.sendMenuItem.Text = "发送短信";
+            this.sendMenuItem.Click += new System.EventHandler(this.sendMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // exitMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(136, 22);
-            this.toolStripMenuItem5.Text = "退出";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.exitMenuItem.Name = "exitMenuItem";
+            this.exitMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.exitMenuItem.Text = "退出";
+            this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
             // 
             // FrmMain
             // 
@@ -411,18 +411,18 @@ namespace msgSystem
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.WebBrowser webBrowser1;
         private System.Windows.Forms.ContextMenuStrip contextMenuTask;
-        private System.Windows.Forms.ToolStripMenuItem msgList1;
-        private System.Windows.Forms.ToolStripMenuItem msglist2;
+        private System.Windows.Forms.ToolStripMenuItem pendingTaskMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sentTaskMenuItem;
         private System.Windows.Forms.ToolStripMenuItem msgRetMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextMenuTemplate;
         private System.Windows.Forms.ToolStripMenuItem holidayTemplate;
         private System.Windows.Forms.ToolStripMenuItem birthdayTemplate;
         private System.Windows.Forms.ContextMenuStrip contextMenuUser;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem userListMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loginUserMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextMenuMain;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem sendMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
     }
 }

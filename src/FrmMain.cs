@@ -174,26 +174,26 @@ namespace msgSystem
             ResetIcon("icon5");
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void exitMenuItem_Click(object sender, EventArgs e)
         {
             // Exit ends the whole process, hidden forms included, not only this window.
             Environment.Exit(0);
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void sendMenuItem_Click(object sender, EventArgs e)
         {
             webBrowser1.Navigate("http://sms.example//send.aspx");
             ResetIcon("icon1");
         }
 
-        private void msgList1_Click(object sender, EventArgs e)
+        private void pendingTaskMenuItem_Click(object sender, EventArgs e)
         {
             // Every task page lights icon2, the toolbar entry that owns it.
             webBrowser1.Navigate("http://sms.example//sendTask.aspx");
             ResetIcon("icon2");
         }
 
-        private void msglist2_Click(object sender, EventArgs e)
+        private void sentTaskMenuItem_Click(object sender, EventArgs e)
         {
             webBrowser1.Navigate("http://sms.example//sendTaskOK.aspx");
             ResetIcon("icon2");
@@ -224,14 +224,14 @@ namespace msgSystem
             ResetIcon("icon4");
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void userListMenuItem_Click(object sender, EventArgs e)
         {
             // User pages light icon5.
             webBrowser1.Navigate("http://sms.example//userList.aspx");
             ResetIcon("icon5");
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void loginUserMenuItem_Click(object sender, EventArgs e)
         {
             webBrowser1.Navigate("http://sms.example//loginUser.aspx");
             ResetIcon("icon5");
