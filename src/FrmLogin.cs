@@ -109,10 +109,6 @@ namespace msgSystem
                 }
                
             }
-            else
-            {
-                message = "未知错误";
-            }
 
             var msg = new FrmAlert(message);
             msg.ShowDialog();
